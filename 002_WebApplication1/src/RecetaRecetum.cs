@@ -1,3 +1,8 @@
+/*
+ * Holds one prescription row for Entity Framework Core. It has scalar columns plus two links to
+ * RecetaPrescripcion: the first is required and the second optional, matching the non-nullable
+ * Prescripcion1Id and the nullable Prescripcion2Id.
+ */
 using System;
 using Microsoft.EntityFrameworkCore;
 

@@ -1,3 +1,7 @@
+/*
+ * Serves the home page by rendering the view named after the action.
+ */
+using System.Diagnostics;
 using Microsoft.AspNetCore.Mvc;
 using WebApplication1.Models;
 
@@ -27,5 +31,10 @@ public class HomeController : Controller
         recetaRecetum.Sexo = "Masculino";
         ViewBag.cadena = "Sexo: " + recetaRecetum.Sexo;
         return View();
+    }
+
+    public IActionResult Error()
+    {
+        return View(new ErrorViewModel { RequestId = Activity.Current?.Id ?? HttpContext.TraceIdentifier });
     }
 }

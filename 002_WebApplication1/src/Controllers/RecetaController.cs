@@ -1,3 +1,7 @@
+/*
+ * Exposes a GET endpoint at Receta/Nombre, with route name Nombre, declared to return a list of
+ * strings.
+ */
 using Microsoft.AspNetCore.Mvc;
 
 namespace WebApplication1.Controllers

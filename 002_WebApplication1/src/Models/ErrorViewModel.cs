@@ -1,3 +1,6 @@
+/*
+ * Carries a request id to the error view, shown only when non-empty.
+ */
 namespace WebApplication1.Models
 {
     public class ErrorViewModel
